@@ -22,7 +22,11 @@ namespace FrameDemo
         protected void Button1_Click(object sender, EventArgs e)
         {
             Stream myStream = Master.Api.Stream;
-            // Throws if no radio option is selected, since SelectedItem is then null.
+            // Nothing is posted until a radio option is selected.
+            if (RadioButtonList2.SelectedItem == null)
+            {
+                return;
+            }
             string message = "我選擇了" + RadioButtonList2.SelectedItem.Text;
             Facebook.Rest.attachment attach = new Facebook.Rest.attachment();
             attach.name = "MyFirstApp";
